@@ -155,10 +155,11 @@ namespace ZenbeLix
                              Assets = new Assets()
                              {
                                  LargeImageKey = _config.DiscordPlayingLargeImageKey,
-                                 LargeImageText = _config.DiscordPlayingLargeImageText
+                                 LargeImageText = _config.DiscordPlayingLargeImageText?.Replace("{Name}", activeChar.Name ?? "N/A").Replace("{Map}", activeChar.Map ?? "N/A")
+                                                      .Replace("{X}", activeChar.XCoord ?? "?").Replace("{Y}", activeChar.YCoord ?? "?")
                              },
                               Buttons = (!string.IsNullOrWhiteSpace(_config.DiscordPlayingButtonLabel) && !string.IsNullOrWhiteSpace(_config.DiscordPlayingButtonUrl))
-                                 ? new DiscordRPC.Button[] { new DiscordRPC.Button() { Label = _config.DiscordPlayingButtonLabel, Url = _config.DiscordPlayingButtonUrl } }
+                                 ? new DiscordRPC.Button[] { new DiscordRPC.Button() { Label = _config.DiscordPlayingButtonLabel, Url = _config.DiscordPlayingButtonUrl.Replace("{Name}", activeChar.Name ?? "N/A") } }
                                  : null
                          });
                     } else {
