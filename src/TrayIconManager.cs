@@ -64,11 +64,11 @@ namespace ZenbeLix
                     {
                         // The format gets the shown names as {0} and the count left out as {1}.
                         // With 5 names and a limit of 3, it gets three names and 2.
-                        tooltip = string.Format(_config.TrayIconActiveMultipleFormat, names, characterNames.Count - _config.TrayIconMaxCharsToShow);
+                        tooltip = string.Format(_config.TrayIconActiveMultipleFormat.Replace("{AppName}", _config.AppName), names, characterNames.Count - _config.TrayIconMaxCharsToShow);
                     }
                     else
                     {
-                        tooltip = string.Format(_config.TrayIconActiveFormat, names);
+                        tooltip = string.Format(_config.TrayIconActiveFormat.Replace("{AppName}", _config.AppName), names, characterNames.Count);
                     }
                     // The tray tooltip is capped at 63 characters, and setting a longer text
                     // throws. Longer text is cut to 60 characters plus "...", so an 80-character

@@ -43,6 +43,27 @@ namespace ZenbeLix.Tests
             }
         }
 
+        // Job 8: the tray tooltip lists the active names by the configured formats.
+        [Theory]
+        [InlineData(null, new[] { "Hero" }, "MyServer - Hero")]
+        [InlineData(null, new[] { "A", "B", "C", "D", "E" }, "MyServer - A, B, C, e +2")]
+        [InlineData("{AppName}: {0} ({1} ativo)", new[] { "Hero" }, "MyServer: Hero (1 ativo)")]
+        [InlineData(null, new[] { "Abcdefghijklmnopqrstuvwxyz0123", "Bbcdefghijklmnopqrstuvwxyz0123" },
+                    "MyServer - Abcdefghijklmnopqrstuvwxyz0123, Bbcdefghijklmnopq...")] // 60 characters and "..."
+        [InlineData("{AppName} - {0", new[] { "Hero" }, "MyServer Dashboard")] // A broken format falls back
+        public void Refresh_PutsTheActiveNamesInTheTrayTooltip(string activeFormat, string[] names, string tooltip)
+        {
+            var config = new ApplicationConfig();
+            if (activeFormat != null) config.TrayIconActiveFormat = activeFormat;
+            using (var dashboard = new DashboardForm(config))
+            {
+                dashboard.Show(); // Closing a shown dashboard disposes its Discord client
+                dashboard.RefreshCharacters(names.Select(name => new Character { Name = name }).ToList());
+                Assert.Equal(tooltip, ((NotifyIcon)Field(Field(dashboard, "_trayIconManager"), "_trayIcon")).Text);
+                dashboard.Close();
+            }
+        }
+
         [Fact]
         public void HidingAPanel_ListsItInTheTrayMenu_WhoseItemShowsItAgain()
         {
