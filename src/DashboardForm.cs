@@ -21,8 +21,6 @@ namespace ZenbeLix
         public DashboardForm(ApplicationConfig config)
         {
             InitializeComponent(); // Designer code
-            if (config == null) throw new ArgumentNullException(nameof(config));
-
             _trayIconManager = new TrayIconManager(this, config, RestoreFromTray, Close);
             _discordManager = new DiscordManager(config);
             // The dashboard runs from the game's install folder, as the settings file sits beside
@@ -48,7 +46,7 @@ namespace ZenbeLix
         /// </summary>
         public void RefreshCharacters(List<Character> characters)
         {
-            _activeCharacters = characters ?? new List<Character>();
+            _activeCharacters = characters;
             Logger.Debug($"{_activeCharacters.Count} active character(s) found.");
             ShowCharacterPanels();
             _discordManager.UpdatePlayingPresence(_activeCharacters);
