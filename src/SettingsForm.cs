@@ -229,7 +229,8 @@ namespace ZenbeLix
 
                     lblPreviewDetails.Text = detailsPreview;
                     lblPreviewState.Text = statePreview;
-                    lblPreviewLargeText.Text = txtDiscordPlayingLargeImageText.Text;
+                    lblPreviewLargeText.Text = txtDiscordPlayingLargeImageText.Text.Replace("{Name}", sampleName).Replace("{Map}", sampleMap)
+                                                      .Replace("{X}", sampleX.ToString()).Replace("{Y}", sampleY.ToString());
                     lblPreviewButton.Text = txtDiscordPlayingButtonLabel.Text;
                     lblPreviewButton.Visible = !string.IsNullOrWhiteSpace(txtDiscordPlayingButtonLabel.Text);
                 }

@@ -83,7 +83,8 @@ namespace ZenbeLix.Tests
                              new[] { details.Text, state.Text, largeText.Text, button.Text });
 
                 Find<RadioButton>(form, "radioPreviewPlaying").Checked = true;
-                Assert.Equal(new[] { "BladeKnight", "Level: 400 (250) | Lorencia", "Ver Perfil" }, new[] { details.Text, state.Text, button.Text });
+                Assert.Equal(new[] { "BladeKnight", "Level: 400 (250) | Lorencia", "BladeKnight - Lorencia (130,130)", "Ver Perfil" },
+                             new[] { details.Text, state.Text, largeText.Text, button.Text });
 
                 Find<TextBox>(form, "txtDiscordPlayingStateFormat").Text = "Lv {Level} ({Resets}R) {Map} {X},{Y}";
                 Assert.Equal("Lv 400 (15R) Lorencia 130,130", state.Text);
