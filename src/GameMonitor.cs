@@ -40,8 +40,18 @@ namespace ZenbeLix
                 foreach (var process in Process.GetProcessesByName(_config.GameProcessName))
                 {
                     // Only processes that have a main window and whose executable path starts with
-                    // the install folder count. The path comparison ignores case.
-                    if (process.MainWindowHandle != IntPtr.Zero && process.MainModule != null && process.MainModule.FileName.StartsWith(_parentDir, StringComparison.OrdinalIgnoreCase))
+                    // the install folder count. The path comparison ignores case. A process whose
+                    // module cannot be read (elevated, or of another bitness) is logged and skipped.
+                    bool underParentDir = false;
+                    try
+                    {
+                        underParentDir = process.MainWindowHandle != IntPtr.Zero && process.MainModule != null && process.MainModule.FileName.StartsWith(_parentDir, StringComparison.OrdinalIgnoreCase);
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Warn(ex, $"Não foi possível ler o executável do processo {process.Id}.");
+                    }
+                    if (underParentDir)
                     {
                         try
                         {
@@ -206,6 +216,7 @@ namespace ZenbeLix
                             Logger.Error(ex, $"Erro ao processar instância do jogo PID: {process.Id}.");
                         }
                     }
+                    process.Dispose();
                 }
             }
             catch (Exception ex)
@@ -230,7 +241,7 @@ namespace ZenbeLix
         private string ExtractDetailFromTitle(string title, string detailName)
         {
             // Tenta "Name: [Valor]" ou "Name:[Valor]"
-            var match = Regex.Match(title, $@"{detailName}\s*:\s*\[?(.*?)\]?(?:\s*\||$)");
+            var match = Regex.Match(title, $@"(?<!Master\s*){detailName}\s*:\s*\[?(.*?)\]?(?:\s*\||$)");
             // The first pattern also accepts a value without brackets and stops at the next '|' or
             // the end of the title. "Name: [Hero] | Level: 10" gives "Hero".
             if (match.Success)
@@ -239,7 +250,7 @@ namespace ZenbeLix
             }
 
             // Tenta "Level:123"
-            match = Regex.Match(title, $@"{detailName}:\s*(\d+)");
+            match = Regex.Match(title, $@"(?<!Master\s*){detailName}:\s*(\d+)");
             if (match.Success)
             {
                 return match.Groups[1].Value.Trim();

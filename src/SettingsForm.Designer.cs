@@ -244,6 +244,7 @@ namespace ZenbeLix
             this.tabGame.Text = "Jogo";
             this.tabGame.UseVisualStyleBackColor = true;
 
+            this.tabDiscord.AutoScroll = true;
             this.tabDiscord.Controls.Add(this.grpPreview);
             this.tabDiscord.Controls.Add(this.grpDiscordPlaying);
             this.tabDiscord.Controls.Add(this.grpDiscordIdle);

@@ -69,7 +69,7 @@ namespace ZenbeLix.Tests
         }
 
         [Fact]
-        public void Preview_ShowsTheIdleTexts_ThenPlayingWithSampleValues_AndFollowsEdits()
+        public void Preview_ShowsTheIdleTexts_ThenPlayingWithSampleValues_AndFollowsEdits_AndTheTabScrolls()
         {
             using (var form = new SettingsForm(new ApplicationConfig()))
             {
@@ -91,6 +91,12 @@ namespace ZenbeLix.Tests
                 Assert.True(button.Visible);
                 Find<TextBox>(form, "txtDiscordPlayingButtonLabel").Text = " ";
                 Assert.False(button.Visible);
+
+                // The tab is shorter than its groups: the last box scrolls into view.
+                var tab = Find<TabPage>(form, "tabDiscord");
+                var url = Find<TextBox>(form, "txtDiscordPlayingButtonUrl");
+                tab.AutoScrollPosition = new System.Drawing.Point(0, tab.DisplayRectangle.Height); // the scroll bar dragged down
+                Assert.InRange(url.Parent.Top + url.Bottom, 0, tab.ClientSize.Height);
             }
         }
     }
