@@ -58,16 +58,11 @@ namespace ZenbeLix
                             string windowTitle = GetWindowTitle(process.MainWindowHandle);
 
                             // Tenta extrair informações básicas do título da janela, independentemente da temporada
-                            string characterName = "Unknown";
-                            string level = "0"; // Valores padrão
-                            string masterLevel = "0";
-                            string resets = "0";
-
                             // Regex flexíveis para extrair o que estiver disponível no título
-                            characterName = ExtractDetailFromTitle(windowTitle, "Name");
-                            level = ExtractDetailFromTitle(windowTitle, "Level");
-                            masterLevel = ExtractDetailFromTitle(windowTitle, "Master Level");
-                            resets = ExtractDetailFromTitle(windowTitle, "Resets");
+                            string characterName = ExtractDetailFromTitle(windowTitle, "Name");
+                            string level = ExtractDetailFromTitle(windowTitle, "Level");
+                            string masterLevel = ExtractDetailFromTitle(windowTitle, "Master Level");
+                            string resets = ExtractDetailFromTitle(windowTitle, "Resets");
 
                             // Tenta abrir o processo para ler a memória do jogo
                             var mem = new Mem();
