@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System;
-using System.Collections.Generic; // For potential default collections if needed
 
 namespace ZenbeLix
 {

@@ -4,9 +4,8 @@ using System.Security.Cryptography;
 using System.Text;
 using Newtonsoft.Json;
 using NLog;
-using Microsoft.VisualBasic; // For InputBox - Add reference: Microsoft.VisualBasic.Interaction
+using Microsoft.VisualBasic; // For InputBox
 using System.Windows.Forms; // For MessageBox
-using System.Collections.Generic; // For default lists if needed in config
 
 namespace ZenbeLix
 {
@@ -173,7 +172,7 @@ namespace ZenbeLix
             }
             try
             {
-                Logger.Info($"Serializing and encrypting configuration...");
+                Logger.Info("Serializing and encrypting configuration...");
                 string json = JsonConvert.SerializeObject(config, Formatting.Indented);
                 EncryptToFile(json, _configFilePath, MasterPassword); // Use hardcoded password directly
                 // Assigned only after the write completes, so a failed save leaves the previous

@@ -9,7 +9,7 @@ namespace ZenbeLix
 {
     public partial class SettingsForm : Form
     {
-        // Store a copy of the configuration passed in
+        // The configuration passed in, edited in place on save
         private ApplicationConfig _config;
 
         public SettingsForm(ApplicationConfig initialConfig)
